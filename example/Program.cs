@@ -12,10 +12,10 @@ public class Program
 	{
 		Application.LoadLevel("Menu");
 		GameObject menu = new GameObject("SystemExit");
-		menu.AddComponent<SystemExit>();
+		SystemExit systemExit = menu.AddComponent<SystemExit>();
 		menu.SendMessage("Start");
 		Console.WriteLine("Menu loads; saved progress read: Lvl2 = " + DataScript.Lvl2);
-		menu.GetComponent<SystemExit>().Play();
+		systemExit.Play();
 		Console.WriteLine("Play: " + Application.loadedLevelName + " loads");
 
 		for (int n = 2; n <= 10; n++)

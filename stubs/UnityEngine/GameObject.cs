@@ -60,11 +60,13 @@ namespace UnityEngine
 		{
 			foreach (Component component in components.ToArray())
 			{
-				MethodInfo method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				if (!(component is MonoBehaviour) || method == null) { continue; }
+				MonoBehaviour behaviour = component as MonoBehaviour;
+				if (behaviour == null) { continue; }
+				MethodInfo method = behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+				if (method == null) { continue; }
 				object[] args = method.GetParameters().Length == 0 ? null : new object[] { value };
-				IEnumerator routine = method.Invoke(component, args) as IEnumerator;
-				if (routine != null) { ((MonoBehaviour)component).StartCoroutine(routine); }
+				IEnumerator routine = method.Invoke(behaviour, args) as IEnumerator;
+				if (routine != null) { behaviour.StartCoroutine(routine); }
 			}
 		}
 	}
