@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 
 /// <summary>
-/// Moves the piece along the chosen direction, reloads on any collision and records level progress
+/// Moves the piece along the chosen direction, loads GameOver on any collision and records level progress
 /// when a trigger is entered.
 /// </summary>
 public class PlayerControl : MonoBehaviour
